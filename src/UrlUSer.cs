@@ -1,0 +1,12 @@
+using System.Collections.Generic; // Required for List
+
+namespace LibTwitterJsonData
+{
+    public class UrlUSer
+    {
+        /// <summary>
+        /// Stays null when the JSON has no "urls" key; check before iterating.
+        /// </summary>
+        public List<Url2> urls { get; set; }
+    }
+}
