@@ -16,7 +16,7 @@ namespace LibTwitterJsonData
     }
 
     // https://developer.twitter.com/en/docs/twitter-api/v1/accounts-and-users/follow-search-get-users/api-reference/get-friends-list
-    public class JsonUserResults : IJsonRespUsers, IJsonRespCursor, IJsonUsers
+    public class JsonUserResults : IJsonRespCursor, IJsonUsers
     {
         public long previous_cursor { get; set; }
 

@@ -4,12 +4,16 @@ using System.Collections.Generic;
 namespace LibTwitterJsonData
 {
     /// <summary>
-    /// Root of a tweet-detail response; the nested types it names (DataTD, ResultTweetTD and the
-    /// rest) are declared elsewhere.
+    /// Root of a tweet-detail response: data.threaded_conversation_with_injections_v2.instructions.
     /// </summary>
     public class JsonTweetDetails
     {
         public DataTD data { get; set; }
+    }
+
+    public class DataTD
+    {
+        public ThreadedConversationWithInjectionsV2TD threaded_conversation_with_injections_v2 { get; set; }
     }
 
     public class ThreadedConversationWithInjectionsV2TD
@@ -26,5 +30,20 @@ namespace LibTwitterJsonData
     public class UserResultsTD
     {
         public ResultUserTD result { get; set; }
+    }
+
+    /// <summary>
+    /// Same shape as a replies instruction: single posts, conversation modules and cursors.
+    /// </summary>
+    public class InstructionTD : RepliesInstruction
+    {
+    }
+
+    public class ResultTweetTD : Result2
+    {
+    }
+
+    public class ResultUserTD : Result
+    {
     }
 }

@@ -7,6 +7,6 @@ namespace LibTwitterJsonData
         /// <summary>
         /// Stays null when the JSON has no "urls" key; check before iterating.
         /// </summary>
-        public List<Url2> urls { get; set; }
+        public List<UrlsUser> urls { get; set; }
     }
 }

@@ -1,0 +1,7 @@
+namespace LibTwitterJsonData
+{
+    public static class Config
+    {
+        public const string BASE_URL = "https://x.com/";
+    }
+}
