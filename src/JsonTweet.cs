@@ -24,15 +24,14 @@ namespace LibTwitterJsonData
         }
 
         /// <summary>
-        /// Same as user, but logs a warning when it is null; Log() itself throws then, because Url
-        /// needs a user.
+        /// Same as user, but logs a warning when it is null.
         /// </summary>
         public JsonUser CreatedBy
         {
             get
             {
                 if (user == null)
-                    LibUtil.Logging.Log("WARNING: user is null for tweet: " + Log(), "warn-tweet");
+                    LibUtil.Logging.Log("WARNING: user is null for tweet: " + id_str, "warn-tweet");
                 return user;
             }
         }

@@ -69,8 +69,7 @@ namespace LibTwitterJsonData
     }
 
     /// <summary>
-    /// Older repost shape. The *_str and screen_name fields are typed long here, so a non-numeric
-    /// JSON string would fail to deserialize into them.
+    /// Older repost shape; the *_str ids and the reply screen name are strings, as in the reply.
     /// </summary>
     public class RetweetedStatus
     {
@@ -80,10 +79,10 @@ namespace LibTwitterJsonData
         public string text { get; set; }
         public string source { get; set; }
         public long in_reply_to_status_id { get; set; }
-        public long in_reply_to_status_id_str { get; set; }
+        public string in_reply_to_status_id_str { get; set; }
         public long in_reply_to_user_id { get; set; }
-        public long in_reply_to_user_id_str { get; set; }
-        public long in_reply_to_screen_name { get; set; }
+        public string in_reply_to_user_id_str { get; set; }
+        public string in_reply_to_screen_name { get; set; }
         public JsonUser user { get; set; }
         public int retweet_count { get; set; }
         public int favorite_count { get; set; }

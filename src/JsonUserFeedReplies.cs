@@ -7,11 +7,7 @@ namespace LibTwitterJsonData
     /// </summary>
     public class RepliesResultCoreUser
     {
-        /// <summary>
-        /// The single underscore means this maps a JSON key literally named "_typename", not
-        /// "__typename".
-        /// </summary>
-        public string _typename { get; set; }
+        public string __typename { get; set; }
         public string id { get; set; }
         public JsonUser legacy { get; set; }
     }
