@@ -22,5 +22,11 @@ namespace LibTwitterJsonData.Tests
             Assert.Equal("A long post about tides, which goes on well past the short form and ends here.", posts[1].GetFullText());
             Assert.Equal("Good morning", posts[2].GetFullText());
         }
+
+        [Fact]
+        public void ResultOfNeitherShapeIsNull()
+        {
+            Assert.Null(JsonConvert.DeserializeObject<TweetResults>("{'result':{'__typename':'TweetTombstone'}}").GetResult());
+        }
     }
 }
