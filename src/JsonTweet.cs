@@ -229,7 +229,6 @@ namespace LibTwitterJsonData
         {
             if (IsImage(m))
             {
-                var test2 = LibUtil.UtilWWW.JoinUrls(this.Url, "image/1");
                 return m.media_url_https;
 
             }

@@ -69,7 +69,8 @@ namespace LibTwitterJsonData
     }
 
     /// <summary>
-    /// Older repost shape; the *_str ids and the reply screen name are strings, as in the reply.
+    /// Older repost shape; the *_str ids and the reply screen name are strings, as in the reply, and
+    /// the reply ids are null when the repost is not a reply.
     /// </summary>
     public class RetweetedStatus
     {
@@ -78,9 +79,9 @@ namespace LibTwitterJsonData
         public string id_str { get; set; }
         public string text { get; set; }
         public string source { get; set; }
-        public long in_reply_to_status_id { get; set; }
+        public long? in_reply_to_status_id { get; set; }
         public string in_reply_to_status_id_str { get; set; }
-        public long in_reply_to_user_id { get; set; }
+        public long? in_reply_to_user_id { get; set; }
         public string in_reply_to_user_id_str { get; set; }
         public string in_reply_to_screen_name { get; set; }
         public JsonUser user { get; set; }

@@ -107,10 +107,12 @@ namespace LibTwitterJsonData
 
         /// <summary>
         /// Tries the direct shape first, identified by a present legacy, then the wrapper. Returns
-        /// null if neither matches.
+        /// null if neither matches or the result is missing.
         /// </summary>
         public Result2 GetResult()
         {
+            if (result == null)
+                return null;
             var rawResult = result.ToString();
             var result2 = Newtonsoft.Json.JsonConvert.DeserializeObject<Result2>(rawResult);
 

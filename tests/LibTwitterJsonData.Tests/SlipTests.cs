@@ -40,6 +40,9 @@ namespace LibTwitterJsonData.Tests
             Assert.Equal("jack", status.in_reply_to_screen_name);
             Assert.Equal("20", status.in_reply_to_status_id_str);
             Assert.Equal("12", status.in_reply_to_user_id_str);
+
+            var notReply = JsonConvert.DeserializeObject<RetweetedStatus>("{'in_reply_to_status_id':null,'in_reply_to_user_id':null}");
+            Assert.Null(notReply.in_reply_to_status_id);
         }
     }
 }

@@ -26,6 +26,7 @@ namespace LibTwitterJsonData.Tests
         [Fact]
         public void ResultOfNeitherShapeIsNull()
         {
+            Assert.Null(JsonConvert.DeserializeObject<TweetResults>("{}").GetResult());
             Assert.Null(JsonConvert.DeserializeObject<TweetResults>("{'result':{'__typename':'TweetTombstone'}}").GetResult());
         }
     }
