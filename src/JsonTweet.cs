@@ -19,7 +19,7 @@ namespace LibTwitterJsonData
 
         public JsonUser user
         {
-            get { var un = _user; return un; }
+            get { return _user; }
             set { _user = value; }
         }
 
@@ -109,10 +109,8 @@ namespace LibTwitterJsonData
                     }
                     // Needs at least six space-separated parts, or the indexing throws.
                     var createdParts = created_at.Split(' ');
-                    var yearTime = createdParts[4];
-                    var year = 0;
-                    int.TryParse(yearTime, out year);
-                    return DateTime.Parse(string.Format("{0}-{1}-{2} {3} {4}", createdParts[5], createdParts[1], createdParts[2], createdParts[3], yearTime));
+                    var utcOffset = createdParts[4];
+                    return DateTime.Parse(string.Format("{0}-{1}-{2} {3} {4}", createdParts[5], createdParts[1], createdParts[2], createdParts[3], utcOffset));
                 }
                 catch (Exception)
                 {
