@@ -118,9 +118,9 @@ namespace LibTwitterJsonData
 
             if (result2.legacy != null)
                 return result2;
-            var result3 = Newtonsoft.Json.JsonConvert.DeserializeObject<Result10>(rawResult);
-            if (result3.tweet != null)
-                return result3.tweet;
+            var wrapper = Newtonsoft.Json.JsonConvert.DeserializeObject<Result10>(rawResult);
+            if (wrapper.tweet != null)
+                return wrapper.tweet;
             return null;
         }
     }
